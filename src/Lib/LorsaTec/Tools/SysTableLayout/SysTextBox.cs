@@ -1,0 +1,8 @@
+namespace GalneVan.Tools.SysTableLayout
+{
+    using System.Windows.Forms;
+
+    public class SysTextBox : TextBox
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysRadioButton
+{
+    public class SysRadioButton : RadioButton
+    {
+        public SysRadioButton()
+        {
+        }
+    }
+}

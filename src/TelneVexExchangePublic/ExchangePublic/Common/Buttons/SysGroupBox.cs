@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysButton
+{
+    public class SysGroupBox : GroupBox
+    {
+    }
+}

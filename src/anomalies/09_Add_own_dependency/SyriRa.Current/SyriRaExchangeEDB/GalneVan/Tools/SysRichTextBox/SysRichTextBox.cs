@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace GalneVan.Tools.SysRichTextBox
+{
+    public class SysRichTextBox : RichTextBox
+    {
+        public SysRichTextBox()
+        {
+        }
+
+    }
+}
