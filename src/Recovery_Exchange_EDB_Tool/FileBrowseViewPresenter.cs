@@ -4,12 +4,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using TORTEZA.SyriRaComponent.Classes;
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 using SYSLocalLibrary;
-using Reader2;
-using MessagingHelper;
 using TORTEZA.SyriRaComponent.View;
-using SysMessagingItems;
 
 namespace TORTEZA.SyriRaComponent
 {

@@ -69,7 +69,7 @@ namespace TORTEZA.SyriRaComponent.Classes
             internal static string ExportProgress_COL_Name_Status= "Status";
             // Demo version Limit
             internal static int DemoVersionLimit=25;
-            internal static bool DemoVersion = TORTEZA.GalneVan.Tools.SysUtil.IsFullVersion() == false ? true : false;           
+            internal static bool DemoVersion = GalneVan.Tools.SysUtil.IsFullVersion() == false ? true : false;           
            
         }
 
@@ -391,7 +391,8 @@ namespace TORTEZA.SyriRaComponent.Classes
         {
             PSTReader,
             OSTReader,
-            EDBReader
+            EDBReader,
+            XMLReader
         }
 
        /// <summary>

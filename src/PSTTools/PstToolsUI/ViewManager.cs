@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using Microsoft.Win32;
-using Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 using TORTEZA.MailExaminerCommon;
 using TORTEZA.Reader;
 using TORTEZA.Reader.Reader2;
@@ -383,7 +383,7 @@ namespace TORTEZA.SyriRaComponent.Classes
                         objMailManipulator.convertEmailItemToEml(ref objMail, objMail.m_strEMLFilePath, UserInput.TempFolderPath);
                     }
                 }
-                string sss = objMail.m_objMailID.m_objFolderID.m_objMailboxId.m_strReaderID;
+                string sss = objMail.m_objMail_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
 
                 if (m_ExpStopFlag == true)
                     return;
@@ -1696,7 +1696,7 @@ namespace TORTEZA.SyriRaComponent.Classes
                         string strWriterDll = null;
                         GetClassNameFromWriterXMLFile(p_ExpInfoObj.WriterName, out strFactoryClassName, out strWriterDll);
 
-                        if ((p_ExpInfoObj.WriterName.ToString().ToLower() == "pst") && (p_ExpInfoObj.writerSubType == WriterType.PstFileFormatWriter))
+                        if ((p_ExpInfoObj.WriterName.ToString().ToLower() == "pst") && (p_ExpInfoObj.writerSubType == WriterSubTypes.PST_ASPOSE_WRITER))
                         {
                             strWriterDll = @"PAW.dll";
                         }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using TORTEZA.SyriRaComponent.Classes;
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 
 #endregion
 

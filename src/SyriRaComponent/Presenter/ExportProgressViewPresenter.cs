@@ -8,7 +8,7 @@ using System.Xml;
 
 using TORTEZA.SyriRaComponent.View;
 using TORTEZA.SyriRaComponent.Classes;
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 
 using SYSLocalLibrary;
 using Logger;

@@ -4,12 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Logger;
 using log4net;
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 using TORTEZA.SyriRaComponent.Classes;
-using TORTEZA.SyriRaComponent.Classes.Licensing;
 using TORTEZA.SyriRaComponent;
 using System.Collections.Generic;
-using TORTEZA.SyriRaComponent.Presenter;
 using Microsoft.Win32;
 using System.Globalization;
 

@@ -11,10 +11,7 @@ using System.Data.Odbc;
 using TORTEZA.SyriRaComponent.View;
 using System.Collections;
 using System.Text;
-using Reader;
-using Reader2;
 using System.Collections.Generic;
-using WriterManager;
 using Logger;
 
 namespace TORTEZA.SyriRaComponent

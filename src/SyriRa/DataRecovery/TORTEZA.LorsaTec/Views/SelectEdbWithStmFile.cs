@@ -1,4 +1,5 @@
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
+using Message = TORTEZA.SyriRaComponent.Classes.Common.Message;
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;

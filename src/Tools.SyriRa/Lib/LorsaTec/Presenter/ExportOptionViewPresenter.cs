@@ -104,32 +104,32 @@ namespace TORTEZA.SyriRaComponent
                 }
                 else
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PST;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PST;
                     objViewManager.m_ExpInfoObj.WriterName = "PST";
                 }
                 if (sSelectedRow.Contains(" PST "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PST;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PST;
                     objViewManager.m_ExpInfoObj.WriterName = "PST";
                 }
                 if (sSelectedRow.Contains(" MSG "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.MSG;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.MSG;
                     objViewManager.m_ExpInfoObj.WriterName = "MSG";
                 }
                 if (sSelectedRow.Contains(" EML "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.EML;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.EML;
                     objViewManager.m_ExpInfoObj.WriterName = "EML";
                 }
                 if (sSelectedRow.Contains(" PDF "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PDF;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PDF;
                     objViewManager.m_ExpInfoObj.WriterName = "PDF";
                 }
                 if(sSelectedRow.Contains(" MBOX "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.MBOX;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.MBOX;
                     objViewManager.m_ExpInfoObj.WriterName = "EML";
                 }
                 objViewManager.m_ExpInfoObj.DestFolderPath = objExportOptionView.sysTextBoxDestinationPath.Text.Trim();
@@ -146,32 +146,32 @@ namespace TORTEZA.SyriRaComponent
             try
             {
                 string sSelectedRow = "";
-                objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PST;
+                objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PST;
                 objViewManager.m_ExpInfoObj.WriterName = "PST";
                 sSelectedRow = objExportOptionView.dgExportOptionList.Rows[RowIndex].Cells[0].Value.ToString();
                 if (sSelectedRow.Contains(" PST "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PST;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PST;
                     objViewManager.m_ExpInfoObj.WriterName = "PST";
                 }
                 if (sSelectedRow.Contains(" MSG "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.MSG;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.MSG;
                     objViewManager.m_ExpInfoObj.WriterName = "MSG";
                 }
                 if (sSelectedRow.Contains(" EML "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.EML;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.EML;
                     objViewManager.m_ExpInfoObj.WriterName = "EML";
                 }
                 if (sSelectedRow.Contains(" PDF "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.PDF;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.PDF;
                     objViewManager.m_ExpInfoObj.WriterName = "PDF";
                 }
                 if (sSelectedRow.Contains(" MBOX "))
                 {
-                    objViewManager.m_ExpInfoObj.ExpAs = Classes.ExportAs.MBOX;
+                    objViewManager.m_ExpInfoObj.ExpAs = Common.ExportAs.MBOX;
                     objViewManager.m_ExpInfoObj.WriterName = "EML";
                 }
                 objViewManager.m_ExpInfoObj.DestFolderPath = objExportOptionView.sysTextBoxDestinationPath.Text.Trim();
@@ -188,7 +188,7 @@ namespace TORTEZA.SyriRaComponent
                     objViewManager.m_ExpInfoObj.SizeLimit = 49;
                 }
 
-                String strNameConvention = objExportOptionView.NameConv;
+                Common.NamingConvention strNameConvention = objExportOptionView.NameConv;
                 objViewManager.m_ExpInfoObj.NameConv = objExportOptionView.NameConv;
 
             }
@@ -217,7 +217,7 @@ namespace TORTEZA.SyriRaComponent
                     if (objExportOptionView.numericUpDownPstSize.Value <= 0)
                     {
                         bReturn = false;
-                        p_MessagePrompt = Classes.Message.MESSAGE_OUTLOOK_PSTSIZE_INVALID;
+                        p_MessagePrompt = Common.Message.MESSAGE_OUTLOOK_PSTSIZE_INVALID;
                         return bReturn;
                     }
                     bIsOutlookInstalled = objViewManager.IsOutlookInstalled();
@@ -230,9 +230,9 @@ namespace TORTEZA.SyriRaComponent
                         if (bIsOutlookInstalled && (int) objExportOptionView.numericUpDownPstSize.Value > iMaxPstSize)
                         {
                             bReturn = false;
-                            string OutlookVersionTemp = objViewManager.GetOutlookVersion();
+                            int OutlookVersionTemp = objViewManager.GetOutlookVersion();
                             p_MessagePrompt = "Microsoft outlook 2007  does not support " + objExportOptionView.numericUpDownPstSize.Value + " GB pst file. Still you want to proceed?";
-                            if (DialogResult.Yes == MessageBox.Show(p_MessagePrompt, Classes.AppSettings.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
+                            if (DialogResult.Yes == MessageBox.Show(p_MessagePrompt, Common.AppSettings.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                             {
                                 bReturn = true;
                             }
@@ -249,7 +249,7 @@ namespace TORTEZA.SyriRaComponent
                         {
                             bReturn = false;
                             p_MessagePrompt = "Exported PST file may not be supported by your installed outlook version due to file size too long.";
-                            if (DialogResult.Yes == MessageBox.Show(p_MessagePrompt, Classes.AppSettings.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
+                            if (DialogResult.Yes == MessageBox.Show(p_MessagePrompt, Common.AppSettings.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation))
                             {
                                 bReturn = true;
                             }
@@ -264,7 +264,7 @@ namespace TORTEZA.SyriRaComponent
                 if(!Directory.Exists(objExportOptionView.sysTextBoxDestinationPath.Text))
                 {
                     bReturn = false;
-                    p_MessagePrompt = Classes.Message.MESSAGE_DESTINATION_PATH_IS_NOT_VALID;
+                    p_MessagePrompt = Common.Message.MESSAGE_DESTINATION_PATH_IS_NOT_VALID;
                 }
             }
             catch (Exception exObj)
@@ -284,9 +284,9 @@ namespace TORTEZA.SyriRaComponent
             try
             {
                 if (p_UsingOutlook)
-                    objViewManager.m_ExpInfoObj.writerSubType = Classes.WriterSubTypes.PST_REDEMPTION_WRITER;
+                    objViewManager.m_ExpInfoObj.writerSubType = Common.WriterSubTypes.PST_REDEMPTION_WRITER;
                 else
-                    objViewManager.m_ExpInfoObj.writerSubType = Classes.WriterSubTypes.PST_ASPOSE_WRITER;
+                    objViewManager.m_ExpInfoObj.writerSubType = Common.WriterSubTypes.PST_ASPOSE_WRITER;
             }
             catch (Exception exObj)
             {
@@ -300,10 +300,10 @@ namespace TORTEZA.SyriRaComponent
             List<string> namingConvList = new List<string>();
             try
             {
-                if (File.Exists(Classes.constants.NamingConvXMLFilePath))
+                if (File.Exists(Common.constants.NamingConvXMLFilePath))
                 {
                     FileProtection objFileProtection = new FileProtection();
-                    string _desNamingConvStr = objFileProtection.DecryptXMLFile(Classes.constants.NamingConvXMLFilePath);
+                    string _desNamingConvStr = objFileProtection.DecryptXMLFile(Common.constants.NamingConvXMLFilePath);
                     XmlDocument xml_desNCDoc = new XmlDocument();
                     xml_desNCDoc.LoadXml(_desNamingConvStr);
                     XmlNodeList xml_desNamingConvList = xml_desNCDoc.GetElementsByTagName("Convention");

@@ -5,7 +5,7 @@ using System.Text;
 using TORTEZA.SyriRaComponent.View;
 using SYSLocalLibrary;
 using TORTEZA.SyriRaComponent.Classes;
-using TORTEZA.SyriRaComponent.Classes.Common;
+using static TORTEZA.SyriRaComponent.Classes.Common;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
