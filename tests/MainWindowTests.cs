@@ -26,12 +26,9 @@ namespace SyriRa.Tests
         public void NextWithNoFileCheckedStaysAtStepOne()
         {
             SyriRaComponent form = ProgramStart.NewWindow();
-            var dialogs = ProgramStart.CloseDialogs(() => form.btnNext.PerformClick());
-            Assert.Equal(new[] { "MessageBoxForm: SyriRa for Exchange Server" }, dialogs);
+            var dialogs = ProgramStart.RunWithDialogs(() => form.btnNext.PerformClick());
+            Assert.Equal(new[] { "MessageBoxForm: Please select at least one file." }, dialogs);
             Assert.Single(form.pnlBody.Controls);
-            string message = null;
-            Assert.False(((ucFileBrowseView)form.pnlBody.Controls[0]).CheckValidation(ref message));
-            Assert.Equal("Please select at least one file.", message);
             form.Close();
         }
 
@@ -39,8 +36,8 @@ namespace SyriRa.Tests
         public void ExitInTheDemoVersionOpensTheDemoDialog()
         {
             SyriRaComponent form = ProgramStart.NewWindow();
-            var exit = (PictureBox)form.Controls.Find("sysPictureBoxExit", true)[0];
-            var dialogs = ProgramStart.CloseDialogs(() => exit.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(exit, new object[] { System.EventArgs.Empty }));
+            var exit = ProgramStart.Find<PictureBox>(form, "sysPictureBoxExit");
+            var dialogs = ProgramStart.RunWithDialogs(() => ProgramStart.Click(exit));
             Assert.Equal(new[] { "DemoVersion: SyriRa for Exchange Server" }, dialogs);
             form.Close();
         }

@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TORTEZA.SyriRaComponent;
 using TORTEZA.SyriRaComponent.Classes;
@@ -7,13 +11,17 @@ using TORTEZA.SyriRaComponent.Classes;
 namespace SyriRa.Tests
 {
     /// <summary>
-    /// Starts the main window as Program does. The test host is not SyriRa.exe, so Settings is handed the
-    /// appSettings of the program's own SyriRa.exe.config, which its start would read.
+    /// Starts the main window as Program does, and answers the dialogs it opens.
     /// </summary>
     internal static class ProgramStart
     {
+        /// <summary>
+        /// A new window, as in a new process: the ViewManager singleton is made anew. The test host is not
+        /// SyriRa.exe, so Settings is handed the appSettings of the program's own SyriRa.exe.config.
+        /// </summary>
         internal static SyriRaComponent NewWindow()
         {
+            typeof(ViewManager).GetField("m_objViewManager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Settings.m_keyValueCollection = ConfigurationManager.OpenExeConfiguration(typeof(SyriRaComponent).Assembly.Location).AppSettings.Settings;
             SyriRaComponent form = new SyriRaComponent();
             form.Show();
@@ -22,21 +30,28 @@ namespace SyriRa.Tests
         }
 
         /// <summary>
-        /// Runs an action that may open modal dialogs; each dialog is recorded (its type and text) and closed.
+        /// Runs an action that may open modal dialogs. Each dialog is recorded ("Type: text", a message box by its
+        /// message) and handed to the answer, which by default closes it.
         /// </summary>
-        internal static List<string> CloseDialogs(System.Action p_Action)
+        internal static List<string> RunWithDialogs(Action p_Action, Action<Form> p_Answer = null)
         {
             List<string> dialogs = new List<string>();
-            Timer timer = new Timer { Interval = 200 };
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.Modal)
+                    if (!open.Modal || !open.Visible || !seen.Add(open))
+                        continue;
+                    FieldInfo message = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogs.Add(open.GetType().Name + ": " + (message != null ? message.GetValue(open) : open.Text));
+                    Form dialog = open;
+                    dialog.BeginInvoke(new Action(() =>
                     {
-                        dialogs.Add(open.GetType().Name + ": " + open.Text);
-                        open.Close();
-                    }
+                        try { (p_Answer ?? (f => f.Close()))(dialog); }
+                        catch (Exception) { dialog.Close(); throw; }
+                    }));
                 }
             };
             timer.Start();
@@ -45,9 +60,53 @@ namespace SyriRa.Tests
             return dialogs;
         }
 
-        private static IEnumerable<Form> Cast(this FormCollection p_Forms)
+        /// <summary>Answers Mono's file dialog with a path.</summary>
+        internal static void ChooseFile(Form p_FileDialog, string p_Path)
         {
-            foreach (Form f in p_Forms) yield return f;
+            List<Control> all = Descendants(p_FileDialog).ToList();
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = p_Path;
+            all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+        }
+
+        internal static T Find<T>(Control p_Root, string p_Name) where T : Control
+        {
+            return (T)p_Root.Controls.Find(p_Name, true)[0];
+        }
+
+        internal static void Click(Control p_Control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Pumps the window's messages until the condition holds (or the time is out).</summary>
+        internal static void WaitFor(Func<bool> p_Condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!p_Condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        internal static IEnumerable<Control> Descendants(Control p_Root)
+        {
+            foreach (Control child in p_Root.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>A source file in the reader's layout, in a new temporary folder.</summary>
+        internal static string SourceFile(string p_Name, string p_Layout)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "SyriRaTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, p_Name);
+            File.WriteAllText(path, p_Layout);
+            return path;
         }
     }
 }
