@@ -53,3 +53,20 @@ namespace TORTEZA.WriterManager
         }
     }
 }
+
+namespace TORTEZA.Writer
+{
+    /// <summary>Names the files of the writers that write a file per item.</summary>
+    internal static class WriterFiles
+    {
+        /// <summary>A path in the folder (made if missing) for the name, with (1), (2)… rather than overwriting.</summary>
+        internal static string UniqueFile(string p_strFolder, string p_strName, string p_strExtension)
+        {
+            System.IO.Directory.CreateDirectory(p_strFolder);
+            string strPath = System.IO.Path.Combine(p_strFolder, p_strName + p_strExtension);
+            for (int i = 1; System.IO.File.Exists(strPath); i++)
+                strPath = System.IO.Path.Combine(p_strFolder, p_strName + "(" + i + ")" + p_strExtension);
+            return strPath;
+        }
+    }
+}

@@ -65,12 +65,25 @@ namespace SyriRa.Tests
         {
             List<Control> all = Descendants(p_FileDialog).ToList();
             all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = p_Path;
-            all.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            all.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
 
         internal static T Find<T>(Control p_Root, string p_Name) where T : Control
         {
             return (T)p_Root.Controls.Find(p_Name, true)[0];
+        }
+
+        /// <summary>Clicks a button of a dialog by its text (a message box's "Yes", say).</summary>
+        internal static void Press(Form p_Dialog, string p_Text)
+        {
+            Descendants(p_Dialog).OfType<Button>().First(b => b.Text == p_Text).PerformClick();
+        }
+
+        /// <summary>Clicks a cell of a grid: it becomes the current cell, then the click.</summary>
+        internal static void ClickCell(DataGridView p_Grid, int p_Row)
+        {
+            p_Grid.CurrentCell = p_Grid.Rows[p_Row].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_Grid, new object[] { new DataGridViewCellEventArgs(0, p_Row) });
         }
 
         internal static void Click(Control p_Control)

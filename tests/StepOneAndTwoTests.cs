@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TORTEZA.SyriRaComponent;
 using TORTEZA.SyriRaComponent.Classes;
@@ -44,8 +43,7 @@ namespace SyriRa.Tests
 
         internal static void ClickCell(SyriRaComponent p_Form, int p_Row)
         {
-            DataGridView grid = ((ucFileBrowseView)p_Form.pnlBody.Controls[0]).dataGridViewBrowseFile;
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, p_Row) });
+            ProgramStart.ClickCell(((ucFileBrowseView)p_Form.pnlBody.Controls[0]).dataGridViewBrowseFile, p_Row);
         }
 
         /// <summary>Next from step 1, then waits until step 2 has scanned.</summary>

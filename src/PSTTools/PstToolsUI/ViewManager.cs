@@ -1878,7 +1878,7 @@ namespace TORTEZA.SyriRaComponent.Classes
                                             throw new NullReferenceException();
                                     }
 
-                                    if ((p_ExpInfoObj.ExpAs == ExportAs.PDF) || (p_ExpInfoObj.ExpAs == ExportAs.MSG) || (p_ExpInfoObj.ExpAs == ExportAs.EML))
+                                    if ((p_ExpInfoObj.ExpAs == ExportAs.PDF) || (p_ExpInfoObj.ExpAs == ExportAs.MSG) || (p_ExpInfoObj.ExpAs == ExportAs.EML) || (p_ExpInfoObj.ExpAs == ExportAs.MBOX))
                                     {
                                         // Mailbox name will be changed if already present in dest folder.
                                         string strCurrentDestinationPath = m_CurrentDestinationPath;
