@@ -189,7 +189,7 @@ From now on, Mondays.</Mail>
         {
             SyriRaComponent form = ProgramStart.NewWindow();
             string destination;
-            StepThree(form, "<Database><Mailbox Name='Big'><Folder Name='Inbox' Type='ipf_InBox'>" + Repeated("<Mail Subject='Mail #'>Body #</Mail>", 3000) + "</Folder><Folder Name='Archive' Type='ipf_InBox'><Mail Subject='Late'>x</Mail></Folder></Mailbox></Database>", 0, out destination);
+            StepThree(form, "<Database><Mailbox Name='Big'><Folder Name='Inbox' Type='ipf_InBox'>" + Repeated("<Mail Subject='Mail #'>Body #</Mail>", 10000) + "</Folder><Folder Name='Archive' Type='ipf_InBox'><Mail Subject='Late'>x</Mail></Folder></Mailbox></Database>", 0, out destination);
             string title = null;
             Export(form, destination, completion => { title = completion.Text; completion.Close(); }, () =>
             {
@@ -198,7 +198,7 @@ From now on, Mondays.</Mail>
             });
             Assert.Equal("Export Stopped", title);
             Assert.Equal("Aborted", GridRow(form).Cells["Status"].Value);
-            Assert.InRange(int.Parse((string)GridRow(form).Cells["ItemCount"].Value), 1, 2999);
+            Assert.InRange(int.Parse((string)GridRow(form).Cells["ItemCount"].Value), 1, 9999);
             form.Close();
         }
 
