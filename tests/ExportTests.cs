@@ -113,6 +113,19 @@ From now on, Mondays.</Mail>
         }
 
         [Fact]
+        public void TheNamingConventionChosenInStepThreeNamesTheMailFiles()
+        {
+            SyriRaComponent form = ProgramStart.NewWindow();
+            string destination;
+            ucExportOptionView step3 = StepThree(form, EveryKind, 1, out destination);
+            ProgramStart.Find<ComboBox>(step3, "comboBox_NamConv").SelectedItem = "From+Subject+Date(YYYY-MM-DD)";
+            string mailbox = Path.Combine(Export(form, destination), "Alice Archer");
+
+            Assert.True(File.Exists(Path.Combine(mailbox, "Inbox", "bob@example.com_Figures_2024_3_4.msg")));
+            form.Close();
+        }
+
+        [Fact]
         public void EmlCopiesTheMailsOfMailFoldersOnly()
         {
             SyriRaComponent form = ProgramStart.NewWindow();
@@ -220,7 +233,7 @@ From now on, Mondays.</Mail>
         }
 
         [Fact]
-        public void StepThreeRefusesAMissingDestinationAndASplitSizeOfZero()
+        public void StepThreeRefusesAMissingDestinationWithOrWithoutASplitAndASplitSizeOfZero()
         {
             SyriRaComponent form = ProgramStart.NewWindow();
             string destination;
@@ -232,6 +245,9 @@ From now on, Mondays.</Mail>
             step3.checkBoxSplitPST.Checked = true;
             step3.numericUpDownPstSize.Value = 0;
             Assert.Equal(new[] { "MessageBoxForm: Please enter a valid PST size." }, ProgramStart.RunWithDialogs(() => form.btnNext.PerformClick()));
+            step3.numericUpDownPstSize.Value = 5;
+            step3.sysTextBoxDestinationPath.Text = Path.Combine(destination, "missing");
+            Assert.Equal(new[] { "MessageBoxForm: The destination folder does not exist. Please choose a valid folder." }, ProgramStart.RunWithDialogs(() => form.btnNext.PerformClick()));
             Assert.True(step3.Visible);
             form.Close();
         }

@@ -116,7 +116,12 @@ namespace SyriRa.Tests
             string second = ProgramStart.SourceFile("Second.edb", OneMailbox);
             AddFile(form, first);
             AddFile(form, second);
-            ((ucFileBrowseView)form.pnlBody.Controls[0]).dataGridViewBrowseFile.Controls.OfType<CheckBox>().Single().Checked = true;
+            CheckBox selectAll = ((ucFileBrowseView)form.pnlBody.Controls[0]).dataGridViewBrowseFile.Controls.OfType<CheckBox>().Single();
+            ProgramStart.Click(selectAll);
+            ProgramStart.Click(selectAll);
+            Assert.Empty(ViewManager.GetInstance().m_SelectedFiles);
+            ProgramStart.Click(selectAll);
+            Assert.Equal(2, ViewManager.GetInstance().m_SelectedFiles.Count);
 
             TreeView tree = NextAndScan(form);
             Assert.Equal(new[] { first, second }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));

@@ -2444,7 +2444,9 @@ namespace TORTEZA.SyriRaComponent.Classes
 
         public bool IsOutlookInstalled()
         {
-            Type objOAAppType = Type.GetTypeFromProgID("Outlook.Application", false);
+            Type objOAAppType = null;
+            try { objOAAppType = Type.GetTypeFromProgID("Outlook.Application", false); }
+            catch (NotImplementedException) { } // Mono: "Unmanaged activation is not supported"; Windows without Outlook gives null
 
             if (objOAAppType == null)
             {

@@ -228,7 +228,6 @@ namespace TORTEZA.SyriRaComponent
                 m_CkBox = new CheckBox();
                 Rectangle rect = this.dataGridViewBrowseFile.GetCellDisplayRectangle(0, -1, true);
                 m_CkBox.Size = new Size(16, 16);
-                m_CkBox.ThreeState = true;
                 m_CkBox.BackColor = Color.Transparent;
                 Point objpoint = new Point(rect.Width / 2 - m_CkBox.Width / 2 + 3, rect.Height / 2 - m_CkBox.Height / 2 + 2);
                 m_CkBox.Location = objpoint;
