@@ -130,7 +130,9 @@ From now on, Mondays.</Mail>
         {
             SyriRaComponent form = ProgramStart.NewWindow();
             string destination;
-            StepThree(form, EveryKind, 2, out destination);
+            ucExportOptionView step3 = StepThree(form, EveryKind, 2, out destination);
+            // the destination as a network share path, \\tmp\... (MONO_IOMAP maps it to //tmp/...)
+            step3.sysTextBoxDestinationPath.Text = "\\\\" + destination.TrimStart('/').Replace('/', '\\');
             string mailbox = Path.Combine(Export(form, destination), "Alice Archer");
 
             Assert.Equal(new[] { "Figures.eml", "Kickoff.eml" }, Directory.GetFiles(mailbox, "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n));

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using TORTEZA.SyriRaComponent;
 using Xunit;
@@ -29,6 +30,22 @@ namespace SyriRa.Tests
             var dialogs = ProgramStart.RunWithDialogs(() => form.btnNext.PerformClick());
             Assert.Equal(new[] { "MessageBoxForm: Please select at least one file." }, dialogs);
             Assert.Single(form.pnlBody.Controls);
+            form.Close();
+        }
+
+        [Fact]
+        public void DraggingTheHeaderMovesTheWindowAndRaisesMouseMove()
+        {
+            SyriRaComponent form = ProgramStart.NewWindow();
+            foreach (Control header in new Control[] { ProgramStart.Find<Panel>(form, "sysPanelHeader"), ProgramStart.Find<Label>(form, "sysLabelTitle") })
+            {
+                int moves = 0, left = form.Left;
+                header.MouseMove += (s, e) => moves++;
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(header, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 30, 10, 0) });
+                Assert.Equal(1, moves);
+                Assert.Equal(left + 20, form.Left);
+            }
             form.Close();
         }
 

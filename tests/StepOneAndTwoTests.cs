@@ -23,19 +23,21 @@ namespace SyriRa.Tests
 
         internal const string OneMailbox = "<Database><Mailbox Name='Carol'><Folder Name='Inbox' Type='ipf_InBox'/></Mailbox></Database>";
 
-        /// <summary>Browse, choose the .edb in the file dialog, OK: the file joins the grid.</summary>
-        internal static System.Collections.Generic.List<string> AddFile(SyriRaComponent p_Form, string p_EdbPath)
+        /// <summary>Browse, choose each .edb in turn in the file dialog, OK: the last one joins the grid.</summary>
+        internal static System.Collections.Generic.List<string> AddFile(SyriRaComponent p_Form, params string[] p_EdbPaths)
         {
             ucFileBrowseView step1 = (ucFileBrowseView)p_Form.pnlBody.Controls[0];
+            int chosen = 0;
             return ProgramStart.RunWithDialogs(() => ProgramStart.Find<Button>(step1, "btnBrowse").PerformClick(), dialog =>
             {
                 if (dialog is SelectEdbWithStmFile)
                 {
-                    ProgramStart.Find<Button>(dialog, "sysButtonEDBFile").PerformClick();
+                    foreach (string edb in p_EdbPaths)
+                        ProgramStart.Find<Button>(dialog, "sysButtonEDBFile").PerformClick();
                     ProgramStart.Find<Button>(dialog, "sysBtnOK").PerformClick();
                 }
                 else if (dialog.GetType().Name == "DialogForm")
-                    ProgramStart.ChooseFile(dialog, p_EdbPath);
+                    ProgramStart.ChooseFile(dialog, p_EdbPaths[chosen++]);
                 else
                     dialog.Close();
             });
@@ -69,10 +71,16 @@ namespace SyriRa.Tests
             Assert.Equal(new FileInfo(edb).Length / 1024, row.Cells["FileSize"].Value);
             Assert.Equal(stm, row.Cells["STMFileName"].Value);
 
+            ProgramStart.Find<CheckBox>(form, "chkBoxAdvanceScan").Checked = true;
             ClickCell(form, 0);
             Assert.Equal(edb, ViewManager.GetInstance().m_SelectedFiles.Single().fileName);
+            Assert.True(ViewManager.GetInstance().m_SelectedFiles.Single().IsAdvanceScan);
             ClickCell(form, 0);
             Assert.Empty(ViewManager.GetInstance().m_SelectedFiles);
+
+            // First.edb, then Second.edb that has no .stm beside it: Second.edb's row has no .stm
+            AddFile(form, edb, ProgramStart.SourceFile("Second.edb", OneMailbox));
+            Assert.Equal("", ((ucFileBrowseView)form.pnlBody.Controls[0]).dataGridViewBrowseFile.Rows[1].Cells["STMFileName"].Value);
             form.Close();
         }
 

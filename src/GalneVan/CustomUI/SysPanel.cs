@@ -129,6 +129,7 @@ namespace GalneVan.Tools.SysPanel
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
 
             if (e.Button == MouseButtons.Left && m_parent != null && m_movable)
             {

@@ -1994,7 +1994,7 @@ namespace TORTEZA.SyriRaComponent.Classes
                                             }
                                             else
                                             {
-                                                CreateDestinationFolders(p_ExpInfoObj.DestFolderPath.Trim('\\'), strFolderPath);
+                                                CreateDestinationFolders(p_ExpInfoObj.DestFolderPath.TrimEnd('\\'), strFolderPath);
                                             }
                                             GetParams objGetParams = new GetParams();
                                             objGetParams.EnumMode = Mode.Open;

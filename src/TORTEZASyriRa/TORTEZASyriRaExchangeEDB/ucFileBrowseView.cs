@@ -437,11 +437,11 @@ namespace TORTEZA.SyriRaComponent
                             }
                             if (chkBoxAdvanceScan.Checked)
                             {
-                                objInput1.IsAdvanceScan = true;
+                                objInput.IsAdvanceScan = true;
                             }
                             else
                             {
-                                objInput1.IsAdvanceScan = false;
+                                objInput.IsAdvanceScan = false;
                             }
                             objFileBrowseViewPresenter.IfNotContainsThenAdd(objInput);
                             bool flag = false;

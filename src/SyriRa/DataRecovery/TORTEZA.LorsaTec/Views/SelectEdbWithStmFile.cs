@@ -347,6 +347,8 @@ namespace TORTEZA.SyriRaComponent.View
                 {
                     if (openFileDialog.FileName.ToLower().EndsWith(".edb"))
                     {
+                        if (sysTxtStmFile.Text == Path.ChangeExtension(sysTxtEdbFile.Text, ".stm"))
+                            sysTxtStmFile.Text = string.Empty;
                         sysTxtEdbFile.Text = openFileDialog.FileName;
                         strEDBFilePath = openFileDialog.FileName.Substring(0, openFileDialog.FileName.ToLower().LastIndexOf(".edb"));
                         if (File.Exists(strEDBFilePath + ".stm"))
