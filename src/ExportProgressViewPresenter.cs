@@ -36,9 +36,9 @@ namespace TORTEZA.SyriRaComponent
             this.objResourceFile = new ClassResourceManager(GetType().Namespace + ".SyriRaComponent", typeof(SyriRaComponent).Assembly);
             m_ExceptionLogger = new ExceptionLogger(CLASS_NAME);
         }
-        public ExportProgressViewPresenter(ucExportProgressView p_objExportOptionView, ViewManager objMgr)
+        public ExportProgressViewPresenter(ucExportProgressView p_objExportProgressView, ViewManager objMgr)
         {
-            this.objExportProgressView = p_objExportOptionView;
+            this.objExportProgressView = p_objExportProgressView;
             this.objResourceFile = new ClassResourceManager(GetType().Namespace + ".SyriRaComponent", typeof(SyriRaComponent).Assembly);
             m_ExceptionLogger = new ExceptionLogger(CLASS_NAME);
 

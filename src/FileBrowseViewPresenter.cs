@@ -33,11 +33,11 @@ namespace TORTEZA.SyriRaComponent
         /// <summary>
         /// Initializes a new instance of the FileBrowseViewPresenter class
         /// </summary>
-        /// <param name="p_objExportOptionView">File Browse View.</param>
-        public FileBrowseViewPresenter(ucFileBrowseView p_objExportOptionView, ViewManager objViewMgr)
+        /// <param name="p_objFileBrowseView">File Browse View.</param>
+        public FileBrowseViewPresenter(ucFileBrowseView p_objFileBrowseView, ViewManager objViewMgr)
         {
             f_SelectedFiles = new List<String>();
-            objFileBrowseView = p_objExportOptionView;
+            objFileBrowseView = p_objFileBrowseView;
             objResourceFile = new ClassResourceManager(this.GetType().Namespace + ".SyriRaComponent", typeof(SyriRaComponent).Assembly);
             m_ExceptionLogger = new Logger.ExceptionLogger(CLASS_NAME);
             objViewManager = objViewMgr;

@@ -61,7 +61,7 @@ namespace TORTEZA.SyriRaComponent
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Movable = true;
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(700, 60);
             this.sysPanelHeader.TabIndex = 0;
             // 
@@ -153,7 +153,7 @@ namespace TORTEZA.SyriRaComponent
             this.sysPanelFooter.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelFooter.Movable = false;
             this.sysPanelFooter.Name = "sysPanelFooter";
-            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelFooter.Size = new System.Drawing.Size(700, 45);
             this.sysPanelFooter.TabIndex = 2;
             // 

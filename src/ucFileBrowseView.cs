@@ -343,7 +343,7 @@ namespace TORTEZA.SyriRaComponent
             }
         }
 
-        private void dataGridView1_CellClick(object p_Sender, DataGridViewCellEventArgs p_EventArgs)
+        private void dataGridViewBrowseFile_CellClick(object p_Sender, DataGridViewCellEventArgs p_EventArgs)
         {
             try
             {
@@ -469,8 +469,8 @@ namespace TORTEZA.SyriRaComponent
             }
             catch (Exception objExcp)
             {
-                m_ExceptionLogger.LogError(CLASS_NAME, "dataGridView1_CellClick", objExcp.Message);
-                m_ExceptionLogger.LogError(CLASS_NAME, "dataGridView1_CellClick", objExcp.StackTrace);
+                m_ExceptionLogger.LogError(CLASS_NAME, "dataGridViewBrowseFile_CellClick", objExcp.Message);
+                m_ExceptionLogger.LogError(CLASS_NAME, "dataGridViewBrowseFile_CellClick", objExcp.StackTrace);
             }
         }
 
@@ -622,7 +622,7 @@ namespace TORTEZA.SyriRaComponent
             this.sysPanelTitle.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelTitle.Movable = false;
             this.sysPanelTitle.Name = "sysPanelTitle";
-            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelTitle.Size = new System.Drawing.Size(700, 57);
             this.sysPanelTitle.TabIndex = 0;
             // 
@@ -680,7 +680,7 @@ namespace TORTEZA.SyriRaComponent
             this.sysPanelMiddle.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelMiddle.Movable = false;
             this.sysPanelMiddle.Name = "sysPanelMiddle";
-            this.sysPanelMiddle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelMiddle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelMiddle.Size = new System.Drawing.Size(700, 266);
             this.sysPanelMiddle.TabIndex = 1;
             // 
@@ -706,7 +706,7 @@ namespace TORTEZA.SyriRaComponent
             this.dataGridViewBrowseFile.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewBrowseFile.Size = new System.Drawing.Size(468, 210);
             this.dataGridViewBrowseFile.TabIndex = 5;
-            this.dataGridViewBrowseFile.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
+            this.dataGridViewBrowseFile.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewBrowseFile_CellClick);
             // 
             // btnBrowse
             // 

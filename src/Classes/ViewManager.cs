@@ -154,9 +154,9 @@ namespace TORTEZA.SyriRaComponent.Classes
 
         //For Export Process Right panel UC instance
         SyriRaComponentPresenter m_objUIPresenter = null;
-        internal void SetUIPresenter(SyriRaComponentPresenter p_FolderViewPresenter)
+        internal void SetUIPresenter(SyriRaComponentPresenter p_objUIPresenter)
         {
-            m_objUIPresenter = p_FolderViewPresenter;
+            m_objUIPresenter = p_objUIPresenter;
         }
 
         internal void Scan(Input p_InputFilePath)

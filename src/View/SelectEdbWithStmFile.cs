@@ -138,7 +138,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanel2.Location = new System.Drawing.Point(3, 113);
             this.sysPanel2.Movable = false;
             this.sysPanel2.Name = "sysPanel2";
-            this.sysPanel2.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanel2.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanel2.Size = new System.Drawing.Size(466, 31);
             this.sysPanel2.TabIndex = 3;
             // 
@@ -176,7 +176,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelBody.Location = new System.Drawing.Point(3, 58);
             this.sysPanelBody.Movable = false;
             this.sysPanelBody.Name = "sysPanelBody";
-            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelBody.Size = new System.Drawing.Size(354, 49);
             this.sysPanelBody.TabIndex = 3;
             // 
@@ -211,7 +211,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPnlEDBFile.Location = new System.Drawing.Point(3, 3);
             this.sysPnlEDBFile.Movable = false;
             this.sysPnlEDBFile.Name = "sysPnlEDBFile";
-            this.sysPnlEDBFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPnlEDBFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPnlEDBFile.Size = new System.Drawing.Size(354, 49);
             this.sysPnlEDBFile.TabIndex = 4;
             // 
@@ -245,7 +245,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPnlBrowseSTMFile.Location = new System.Drawing.Point(363, 58);
             this.sysPnlBrowseSTMFile.Movable = false;
             this.sysPnlBrowseSTMFile.Name = "sysPnlBrowseSTMFile";
-            this.sysPnlBrowseSTMFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPnlBrowseSTMFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPnlBrowseSTMFile.Size = new System.Drawing.Size(106, 49);
             this.sysPnlBrowseSTMFile.TabIndex = 5;
             // 
@@ -271,7 +271,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPnlBrowseEDBFile.Location = new System.Drawing.Point(363, 3);
             this.sysPnlBrowseEDBFile.Movable = false;
             this.sysPnlBrowseEDBFile.Name = "sysPnlBrowseEDBFile";
-            this.sysPnlBrowseEDBFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPnlBrowseEDBFile.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPnlBrowseEDBFile.Size = new System.Drawing.Size(106, 49);
             this.sysPnlBrowseEDBFile.TabIndex = 6;
             // 

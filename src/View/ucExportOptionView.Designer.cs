@@ -104,7 +104,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelExportOptions.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelExportOptions.Movable = false;
             this.sysPanelExportOptions.Name = "sysPanelExportOptions";
-            this.sysPanelExportOptions.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelExportOptions.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelExportOptions.Size = new System.Drawing.Size(700, 227);
             this.sysPanelExportOptions.TabIndex = 0;
             // 
@@ -135,7 +135,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelGrid.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelGrid.Movable = false;
             this.sysPanelGrid.Name = "sysPanelGrid";
-            this.sysPanelGrid.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelGrid.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelGrid.Size = new System.Drawing.Size(420, 227);
             this.sysPanelGrid.TabIndex = 0;
             // 
@@ -214,7 +214,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelDesc.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelDesc.Movable = false;
             this.sysPanelDesc.Name = "sysPanelDesc";
-            this.sysPanelDesc.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelDesc.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelDesc.Size = new System.Drawing.Size(280, 227);
             this.sysPanelDesc.TabIndex = 1;
             // 
@@ -272,7 +272,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelDestinationPath.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelDestinationPath.Movable = false;
             this.sysPanelDestinationPath.Name = "sysPanelDestinationPath";
-            this.sysPanelDestinationPath.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelDestinationPath.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelDestinationPath.Size = new System.Drawing.Size(700, 100);
             this.sysPanelDestinationPath.TabIndex = 1;
             // 
@@ -327,7 +327,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.linkLabelSizeLimitDesc.TabStop = true;
             this.linkLabelSizeLimitDesc.Text = "File size limitation of Outlook";
             this.linkLabelSizeLimitDesc.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.linkLabelSizeLimitDesc.Click += new System.EventHandler(this.linkLabel1_Click);
+            this.linkLabelSizeLimitDesc.Click += new System.EventHandler(this.linkLabelSizeLimitDesc_Click);
             // 
             // lblSplitPStGB
             // 
@@ -419,7 +419,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelTitle.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelTitle.Movable = false;
             this.sysPanelTitle.Name = "sysPanelTitle";
-            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelTitle.Size = new System.Drawing.Size(700, 54);
             this.sysPanelTitle.TabIndex = 2;
             // 

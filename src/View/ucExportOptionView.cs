@@ -382,7 +382,7 @@ namespace TORTEZA.SyriRaComponent.View
         /// <summary>
         /// Set tool tip message
         /// </summary>
-        private void linkLabel1_Click(object sender, EventArgs e)
+        private void linkLabelSizeLimitDesc_Click(object sender, EventArgs e)
         {
             this.toolTipSizeLimitation.SetToolTip(this.linkLabelSizeLimitDesc, Classes.Common.Message.PSTSIZE_LIMIT_DESCRIPTION);           
         }

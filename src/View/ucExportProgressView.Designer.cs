@@ -84,7 +84,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelTitle.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelTitle.Movable = false;
             this.sysPanelTitle.Name = "sysPanelTitle";
-            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelTitle.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelTitle.Size = new System.Drawing.Size(927, 70);
             this.sysPanelTitle.TabIndex = 0;
             // 
@@ -140,7 +140,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelProgressGrid.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelProgressGrid.Movable = false;
             this.sysPanelProgressGrid.Name = "sysPanelProgressGrid";
-            this.sysPanelProgressGrid.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelProgressGrid.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelProgressGrid.Size = new System.Drawing.Size(927, 257);
             this.sysPanelProgressGrid.TabIndex = 1;
             // 
@@ -218,7 +218,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelProgressInfo.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelProgressInfo.Movable = false;
             this.sysPanelProgressInfo.Name = "sysPanelProgressInfo";
-            this.sysPanelProgressInfo.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelProgressInfo.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelProgressInfo.Size = new System.Drawing.Size(927, 142);
             this.sysPanelProgressInfo.TabIndex = 2;
             // 

@@ -82,7 +82,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelFolders.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelFolders.Movable = false;
             this.sysPanelFolders.Name = "sysPanelFolders";
-            this.sysPanelFolders.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelFolders.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelFolders.Size = new System.Drawing.Size(700, 266);
             this.sysPanelFolders.TabIndex = 0;
             // 
@@ -140,7 +140,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanelSteps.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelSteps.Movable = false;
             this.sysPanelSteps.Name = "sysPanelSteps";
-            this.sysPanelSteps.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelSteps.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelSteps.Size = new System.Drawing.Size(700, 57);
             this.sysPanelSteps.TabIndex = 2;
             // 
@@ -224,7 +224,7 @@ namespace TORTEZA.SyriRaComponent.View
             this.sysPanel1.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanel1.Movable = false;
             this.sysPanel1.Name = "sysPanel1";
-            this.sysPanel1.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanel1.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanel1.Size = new System.Drawing.Size(700, 58);
             this.sysPanel1.TabIndex = 3;
             // 

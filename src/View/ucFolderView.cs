@@ -229,19 +229,19 @@ namespace TORTEZA.SyriRaComponent.View
         /// <returns>Image Key</returns>
         private string GetImageKey(Classes.Common.NodeType p_NodeType, SysMessagingItems.Folder p_Folder)
         {
-            string iImageKey = string.Empty;
+            string strImageKey = string.Empty;
             try
             {
                 switch (p_NodeType)
                 {
                     case Classes.Common.NodeType.FileNode:
-                        iImageKey = Classes.Common.IconKeys.RootFolder;
+                        strImageKey = Classes.Common.IconKeys.RootFolder;
                         break;
                     case Classes.Common.NodeType.Mailbox:
-                        iImageKey = Classes.Common.IconKeys.FileIcon_16;
+                        strImageKey = Classes.Common.IconKeys.FileIcon_16;
                         break;
                     case Classes.Common.NodeType.Folder:
-                        iImageKey = this.GetFolderIconKey(p_Folder);
+                        strImageKey = this.GetFolderIconKey(p_Folder);
                         break;
                     default:
                         break;
@@ -251,7 +251,7 @@ namespace TORTEZA.SyriRaComponent.View
             {
                 this.m_ExceptionLogger.LogError(CLASS_NAME, "GetImageKey", ex);
             }
-            return iImageKey;
+            return strImageKey;
         }
 
         /// <summary>
@@ -262,74 +262,74 @@ namespace TORTEZA.SyriRaComponent.View
         /// <returns>Image Key</returns>
         private string GetFolderIconKey(SysMessagingItems.Folder p_FolderObj)
         {
-            string iImageKey = "";
+            string strImageKey = "";
             try
             {
                 switch (p_FolderObj.m_strFolderName)
                 {
                     case "Inbox":
-                        iImageKey = Classes.Common.IconKeys.Inbox;
+                        strImageKey = Classes.Common.IconKeys.Inbox;
                         break;
                     case "Outbox":
-                        iImageKey = Classes.Common.IconKeys.Outbox;
+                        strImageKey = Classes.Common.IconKeys.Outbox;
                         break;
                     case "Sent Items":
-                        iImageKey = Classes.Common.IconKeys.SentItems;
+                        strImageKey = Classes.Common.IconKeys.SentItems;
                         break;
                     case "Drafts":
-                        iImageKey = Classes.Common.IconKeys.Drafts;
+                        strImageKey = Classes.Common.IconKeys.Drafts;
                         break;
                     case "Junk E-mail":
-                        iImageKey = Classes.Common.IconKeys.JunkEmail;
+                        strImageKey = Classes.Common.IconKeys.JunkEmail;
                         break;
                     case "Deleted Items":
-                        iImageKey = Classes.Common.IconKeys.DeletedItems;
+                        strImageKey = Classes.Common.IconKeys.DeletedItems;
                         break;
                     case "Contacts":
-                        iImageKey = Classes.Common.IconKeys.Contacts;
+                        strImageKey = Classes.Common.IconKeys.Contacts;
                         break;
                     case "Journal":
-                        iImageKey = Classes.Common.IconKeys.Journal;
+                        strImageKey = Classes.Common.IconKeys.Journal;
                         break;
                     case "Notes":
-                        iImageKey = Classes.Common.IconKeys.Notes;
+                        strImageKey = Classes.Common.IconKeys.Notes;
                         break;
                     case "Tasks":
-                        iImageKey = Classes.Common.IconKeys.Tasks;
+                        strImageKey = Classes.Common.IconKeys.Tasks;
                         break;
                     case "Calendar":
-                        iImageKey = Classes.Common.IconKeys.Calendar;
+                        strImageKey = Classes.Common.IconKeys.Calendar;
                         break;
                     case "Search Root":
-                        iImageKey = Classes.Common.IconKeys.SearchRoot;
+                        strImageKey = Classes.Common.IconKeys.SearchRoot;
                         break;
                     case "RSS Feeds":
-                        iImageKey = Classes.Common.IconKeys.RssFeeds;
+                        strImageKey = Classes.Common.IconKeys.RssFeeds;
                         break;
                     default:
                         switch (p_FolderObj.m_FolderType)
                         {
                             case SysMessagingItems.FolderType.Calendar:
-                                iImageKey = Classes.Common.IconKeys.Calendar;
+                                strImageKey = Classes.Common.IconKeys.Calendar;
                                 break;
                             case SysMessagingItems.FolderType.Journal:
-                                iImageKey = Classes.Common.IconKeys.Journal;
+                                strImageKey = Classes.Common.IconKeys.Journal;
                                 break;
                             case SysMessagingItems.FolderType.Note:
-                                iImageKey = Classes.Common.IconKeys.Notes;
+                                strImageKey = Classes.Common.IconKeys.Notes;
                                 break;
                             case SysMessagingItems.FolderType.Task:
-                                iImageKey = Classes.Common.IconKeys.Tasks;
+                                strImageKey = Classes.Common.IconKeys.Tasks;
                                 break;
                             case SysMessagingItems.FolderType.Generic:
-                                iImageKey = Classes.Common.IconKeys.FolderIcon;
+                                strImageKey = Classes.Common.IconKeys.FolderIcon;
                                 break;
                             case SysMessagingItems.FolderType.CompanyContact:
                             case SysMessagingItems.FolderType.ContactsInCompanyContact:
-                                iImageKey = Classes.Common.IconKeys.Contacts;
+                                strImageKey = Classes.Common.IconKeys.Contacts;
                                 break;
                             default:
-                                iImageKey = Classes.Common.IconKeys.FolderIcon;
+                                strImageKey = Classes.Common.IconKeys.FolderIcon;
                                 break;
 
                         }
@@ -340,7 +340,7 @@ namespace TORTEZA.SyriRaComponent.View
             {
                 this.m_ExceptionLogger.LogError(CLASS_NAME, "GetFolderIconKey", ex);
             }
-            return iImageKey;
+            return strImageKey;
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace GalneVan.Tools.SysPanel
         public bool f_blnCurvedge = false;
 
         #region Panel BorderStyles
-        public enum MyEnum : int
+        public enum BorderColor : int
         {
             Default,
             Black,
@@ -34,7 +34,7 @@ namespace GalneVan.Tools.SysPanel
             Blue,
             Green
         }
-        MyEnum p;
+        BorderColor m_borderColor;
         #endregion Panel BorderStyles		
         #endregion VARIABLES
 
@@ -77,12 +77,12 @@ namespace GalneVan.Tools.SysPanel
         }
 
         #region Gets or sets the Border Color for the SysPanel
-        public MyEnum PanelBorderColor
+        public BorderColor PanelBorderColor
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return p; }
+            get { return m_borderColor; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { p = value; }
+            set { m_borderColor = value; }
         }
         #endregion
 
