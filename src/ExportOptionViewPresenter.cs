@@ -8,8 +8,6 @@ using SYSLocalLibrary;
 using TORTEZA.SyriRaComponent.Classes;
 using Logger;
 
-using Classes = TORTEZA.SyriRaComponent.Classes.Common;
-
 namespace TORTEZA.SyriRaComponent
 {
     class ExportOptionViewPresenter
@@ -188,7 +186,6 @@ namespace TORTEZA.SyriRaComponent
                     objViewManager.m_ExpInfoObj.SizeLimit = 49;
                 }
 
-                Common.NamingConvention strNameConvention = objExportOptionView.NameConv;
                 objViewManager.m_ExpInfoObj.NameConv = objExportOptionView.NameConv;
 
             }
@@ -230,7 +227,6 @@ namespace TORTEZA.SyriRaComponent
                         if (bIsOutlookInstalled && (int) objExportOptionView.numericUpDownPstSize.Value > iMaxPstSize)
                         {
                             bReturn = false;
-                            int OutlookVersionTemp = objViewManager.GetOutlookVersion();
                             p_MessagePrompt = "Microsoft outlook 2007  does not support " + objExportOptionView.numericUpDownPstSize.Value + " GB pst file. Still you want to proceed?";
                             if (DialogResult.Yes == MessageBox.Show(p_MessagePrompt, Common.AppSettings.ProductTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                             {
@@ -311,7 +307,7 @@ namespace TORTEZA.SyriRaComponent
                     {
                         if (desNCItem != null && desNCItem.Attributes["Name"] != null)
                         {
-                            namingConvList.Add(Convert.ToString(desNCItem.Attributes["Name"].Value));
+                            namingConvList.Add(desNCItem.Attributes["Name"].Value);
                         }
                     }
                 }

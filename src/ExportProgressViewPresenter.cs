@@ -283,7 +283,7 @@ namespace TORTEZA.SyriRaComponent
                             try
                             {
                                 int iRowIndex = objExportProgressView.sysDataGridViewProgress.Rows.Count - 1;
-                                objExportProgressView.sysDataGridViewProgress.Rows[iRowIndex].Cells[constants.ExportProgress_COL_Name_Status].Value = p_objExportRecord.fileCompletionStatus.ToString();
+                                objExportProgressView.sysDataGridViewProgress.Rows[iRowIndex].Cells[constants.ExportProgress_COL_Name_Status].Value = p_objExportRecord.fileCompletionStatus;
                             }
                             catch (Exception) { }
                         }

@@ -220,7 +220,7 @@ namespace TORTEZA.SyriRaComponent
         {
             try
             {
-                if (File.Exists(p_File.fileName.ToString()))
+                if (File.Exists(p_File.fileName))
                     objViewManager.Scan(p_File);
             }
             catch (Exception)
@@ -284,14 +284,14 @@ namespace TORTEZA.SyriRaComponent
                         if (objViewManager.m_SelectedFoldersForExport.ContainsKey(l_key))
                         {
                             if(!objViewManager.m_SelectedFoldersForExport[l_key].Contains(
-                                                        (Folder)l_objNodeInfo.Fldr))
+                                                        l_objNodeInfo.Fldr))
                                 objViewManager.m_SelectedFoldersForExport[l_key].Add(
-                                                            (Folder)l_objNodeInfo.Fldr);
+                                                            l_objNodeInfo.Fldr);
                         }                            
                         else
                         {
                             ArrayList l_arrLst = new ArrayList();
-                            l_arrLst.Add((Folder)l_objNodeInfo.Fldr);
+                            l_arrLst.Add(l_objNodeInfo.Fldr);
                             objViewManager.m_SelectedFoldersForExport.Add(l_key,l_arrLst);
                         }                           
                     }
@@ -306,10 +306,10 @@ namespace TORTEZA.SyriRaComponent
 
                         if (objViewManager.m_SelectedFoldersForExport.ContainsKey(l_key)
                             && objViewManager.m_SelectedFoldersForExport[l_key].Contains(
-                                                    (Folder)l_objNodeInfo.Fldr)
+                                                    l_objNodeInfo.Fldr)
                                                     )
                             objViewManager.m_SelectedFoldersForExport[l_key].Remove(
-                                                    (Folder)l_objNodeInfo.Fldr);
+                                                    l_objNodeInfo.Fldr);
                     }
                 }
 

@@ -161,7 +161,6 @@ namespace TORTEZA.SyriRaComponent
                     if(arrDefaultFileFound != null && arrDefaultFileFound.Count > 0)
                     {
                         FileInfo objFileinfo;
-                        CheckBox ckBox;
                         string strFileSize;
                         foreach (string file in arrDefaultFileFound)
                         {
@@ -170,8 +169,6 @@ namespace TORTEZA.SyriRaComponent
                                 if (File.Exists(file))
                                 {
                                     objFileinfo = new FileInfo(file);
-                                    ckBox = new CheckBox();
-                                    ckBox.Checked = false;
                                     long fileSize = objFileinfo.Length / 1024 < 1 ? 1 : objFileinfo.Length / 1024;
                                     strFileSize = fileSize.ToString();
                                     this.dataGridViewBrowseFile.Rows.Add(false, file, strFileSize);
@@ -425,8 +422,6 @@ namespace TORTEZA.SyriRaComponent
                                 return;
                             }
                             dataRow.Cells[p_EventArgs.ColumnIndex].Value = true;
-                            Common.Input objInput1 = new Common.Input();
-                            objInput1.fileName = selFileName;
                             if (Common.ReaderType.EDBReader == objFileBrowseViewPresenter.GetReaderType())
                             {
                                 objInput.extraFileNames = new ArrayList();
@@ -530,7 +525,6 @@ namespace TORTEZA.SyriRaComponent
                 }
                 if (!checkBoxStatus)
                 {
-                    ClassResourceManager objClassResourceManager = new ClassResourceManager(this.GetType().Namespace + ".SyriRaComponent", typeof(SyriRaComponent).Assembly);
                     p_MessagePrompt = Common.Message.MESSAGE_NO_FILE_SELECTED;
                 }
             }

@@ -383,8 +383,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                         objMailManipulator.convertEmailItemToEml(ref objMail, objMail.m_strEMLFilePath, UserInput.TempFolderPath);
                     }
                 }
-                string sss = objMail.m_objMail_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
-
                 if (m_ExpStopFlag == true)
                     return;
 
@@ -490,8 +488,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
 
-                string sss = p_objJournal.Journal_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
-
                 if (m_ExpStopFlag == true)
                     return;
 
@@ -537,8 +533,6 @@ namespace TORTEZA.SyriRaComponent.Classes
             {
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
-
-                string sss = p_objNote.Note_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
 
                 if (m_ExpStopFlag == true)
                     return;
@@ -586,8 +580,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
 
-                string sss = p_objTask.Task_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
-
                 if (m_ExpStopFlag == true)
                     return;
 
@@ -633,8 +625,6 @@ namespace TORTEZA.SyriRaComponent.Classes
             {
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
-
-                string sss = p_objContact.Contact_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
 
                 if (m_ExpStopFlag == true)
                     return;
@@ -682,8 +672,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
 
-                string sss = p_objAppointment.Appointment_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
-
                 if (m_ExpStopFlag == true)
                     return;
 
@@ -729,8 +717,6 @@ namespace TORTEZA.SyriRaComponent.Classes
             {
                 if (m_ExpInfoObj.ExpAs == ExportAs.MBOX)
                     return;
-
-                string sss = p_objDistList.DistList_ID.m_objFolderID.m_objMailboxId.m_strReaderID;
 
                 if (m_ExpStopFlag == true)
                     return;
@@ -1696,7 +1682,7 @@ namespace TORTEZA.SyriRaComponent.Classes
                         string strWriterDll = null;
                         GetClassNameFromWriterXMLFile(p_ExpInfoObj.WriterName, out strFactoryClassName, out strWriterDll);
 
-                        if ((p_ExpInfoObj.WriterName.ToString().ToLower() == "pst") && (p_ExpInfoObj.writerSubType == WriterSubTypes.PST_ASPOSE_WRITER))
+                        if ((p_ExpInfoObj.WriterName.ToLower() == "pst") && (p_ExpInfoObj.writerSubType == WriterSubTypes.PST_ASPOSE_WRITER))
                         {
                             strWriterDll = @"PAW.dll";
                         }
@@ -2589,7 +2575,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                         {
                             strFileName = "no subject";
                         }
-                        DateTime SentDate = p_objMail.SentOn;
                         strFileName = strFileName + "_" + p_objMail.SentOn.Day.ToString() + "_" + p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Year.ToString();
                         break;
                     case NamingConvention.AutoIncrement:
@@ -2610,11 +2595,9 @@ namespace TORTEZA.SyriRaComponent.Classes
                             strFileName = strFileName + "_no subject";
                         }
 
-                        DateTime SentDate1 = p_objMail.SentOn;
                         strFileName = strFileName + "_" + p_objMail.SentOn.Year.ToString() + "_" + p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Day.ToString();
                         break;
                     case NamingConvention.Date_DD_MM_YYYY_From_Subject:
-                        DateTime SentDate2 = p_objMail.SentOn;
                         strFileName = p_objMail.SentOn.Day.ToString() + "_" + p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Year.ToString();
                         if (!string.IsNullOrEmpty(p_objMail.SenderEmailAddress))
                         {
@@ -2632,7 +2615,6 @@ namespace TORTEZA.SyriRaComponent.Classes
 
                         break;
                     case NamingConvention.Date_MM_DD_YYYY_Subject_From:
-                        DateTime SentDate3 = p_objMail.SentOn;
                         strFileName = p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Day.ToString() + "_" + p_objMail.SentOn.Year.ToString();
                         if (!string.IsNullOrEmpty(p_objMail.Subject))
                         {
@@ -2648,7 +2630,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                         }
                         break;
                     case NamingConvention.Date_YYYY_MM_DD_From_Subject:
-                        DateTime SentDate4 = p_objMail.SentOn;
                         strFileName = p_objMail.SentOn.Year.ToString() + "_" + p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Day.ToString();
                         if (!string.IsNullOrEmpty(p_objMail.SenderEmailAddress))
                         {
@@ -2664,7 +2645,6 @@ namespace TORTEZA.SyriRaComponent.Classes
                         }
                         break;
                     case NamingConvention.Date_YYYY_MM_DD_Subject:
-                        DateTime SentDate5 = p_objMail.SentOn;
                         strFileName = p_objMail.SentOn.Year.ToString() + "_" + p_objMail.SentOn.Month.ToString() + "_" + p_objMail.SentOn.Day.ToString();
                         if (!string.IsNullOrEmpty(p_objMail.Subject))
                         {
