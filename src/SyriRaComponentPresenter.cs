@@ -492,15 +492,15 @@ namespace TORTEZA.SyriRaComponent
                 {
                     if (tempFilesList.Cells["FileName"].Value.ToString() == p_FileName)
                     {
-                        result = tempFilesList.Cells["ItemCount"].Value.ToString() + "," +
-                        tempFilesList.Cells["Failed"].Value.ToString() + "," +
-                        tempFilesList.Cells["Mails"].Value.ToString() + "," +
-                        tempFilesList.Cells["Contacts"].Value.ToString() + "," +
-                        tempFilesList.Cells["Calenders"].Value.ToString() + "," +
-                        tempFilesList.Cells["Tasks"].Value.ToString() + "," +
-                        tempFilesList.Cells["Journals"].Value.ToString() + "," +
-                        tempFilesList.Cells["Notes"].Value.ToString() + "," +
-                            tempFilesList.Cells["Status"].Value.ToString();
+                        result = tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_ItemCount].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Failed].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Mails].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Contacts].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Calendars].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Tasks].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Journals].Value.ToString() + "," +
+                        tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Notes].Value.ToString() + "," +
+                            tempFilesList.Cells[Common.constants.ExportProgress_COL_Name_Status].Value.ToString();
                         break;
                     }
                 }

@@ -140,7 +140,7 @@ namespace TORTEZA.SyriRaComponent.View
                 AddNamingConvToComboBox();                
                 FillExportOptions();
 
-                if ((System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE").ToString()).ToLower() != "x86")
+                if (System.Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE").ToLower() != "x86")
                 {
                     try
                     {
@@ -434,28 +434,28 @@ namespace TORTEZA.SyriRaComponent.View
                 string selItem = this.comboBox_NamConv.SelectedItem.ToString();
                 switch (selItem)
                 {
-                    case "Subject":
+                    case NamingConventions.Subject:
                         NameConv = Classes.Common.NamingConvention.Subject;
                         break;
-                    case "Subject+Date(DD-MM-YYYY)":
+                    case NamingConventions.Subject_Date_DD_MM_YYYY:
                         NameConv = Classes.Common.NamingConvention.Subject_Date_DD_MM_YYYY;
                         break;
-                    case "From+Subject+Date(YYYY-MM-DD)":
+                    case NamingConventions.From_Subject_Date_YYYY_MM_DD:
                         NameConv = Classes.Common.NamingConvention.From_Subject_Date_YYYY_MM_DD;
                         break;
-                    case "Date(DD-MM-YYYY)+From+Subject":
+                    case NamingConventions.Date_DD_MM_YYYY_From_Subject:
                         NameConv = Classes.Common.NamingConvention.Date_DD_MM_YYYY_From_Subject;
                         break;
-                    case "Date(YYYY-MM-DD)+From+Subject":
+                    case NamingConventions.Date_YYYY_MM_DD_From_Subject:
                         NameConv = Classes.Common.NamingConvention.Date_YYYY_MM_DD_From_Subject;
                         break;
-                    case "Date(MM-DD-YYYY)+Subject+From":
+                    case NamingConventions.Date_MM_DD_YYYY_Subject_From:
                         NameConv = Classes.Common.NamingConvention.Date_MM_DD_YYYY_Subject_From;
                         break;
-                    case "Date(YYYY-MM-DD)+Subject":
+                    case NamingConventions.Date_YYYY_MM_DD_Subject:
                         NameConv = Classes.Common.NamingConvention.Date_YYYY_MM_DD_Subject;
                         break;
-                    case "AutoIncrement":
+                    case NamingConventions.AutoIncrement:
                         NameConv = Classes.Common.NamingConvention.AutoIncrement;
                         break;
                 }
