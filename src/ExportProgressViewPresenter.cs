@@ -412,7 +412,7 @@ namespace TORTEZA.SyriRaComponent
         }
 
         internal delegate void delUpdateProcess(ExportProgressRecord p_objExportRecord);
-        internal delegate void delExportStatusInfo(ExportStatusInfo p_objExportRecord);
+        internal delegate void delExportStatusInfo(ExportStatusInfo p_objExportStatus);
         internal delegate void delUpdateProgressBar(int iPercentage);
         internal delegate void delUpdateExportingFolder(Folder objFolder);
     }

@@ -774,9 +774,9 @@ namespace TORTEZA.SyriRaComponent.Classes
             try
             {
 
-                Mailbox Mail = (Mailbox)p_obj;
+                Mailbox objMailbox = (Mailbox)p_obj;
                 Common.NodeInfo objNode = new Common.NodeInfo();
-                objNode.Fldr = Mail;
+                objNode.Fldr = objMailbox;
                 objNode.Nodetype = NodeType.Mailbox;
                 objNode.FilePath = m_CurrentSelectedFilePath;
 
